@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 using PelnoTro.IND780.Softkeys;
 using PelnoTro.IND780.SharedDataClient;
-using PelnoTro.Information.Scale;
+using PelnoTro.IND780.Information;
 
 
 

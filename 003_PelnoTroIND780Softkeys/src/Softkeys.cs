@@ -21,6 +21,9 @@ namespace PelnoTro.IND780.Softkeys
 	// Delegate which takes a method and passes it to mySoftkeyMethod or myApplScaleMethod
 	public delegate void mySKMethodDelegate();
 
+	// Softkey level numbers; Main is the first level (0)
+	public enum LevelId { Main = 0 }
+
 	/// <summary>
 	/// One entry per softkey slot per level; pbx stays null until LoadSoftkeys or UpdateSoftkey
 	/// copies it from pbxArray, so those must follow AllocateSoftkeys.
