@@ -209,7 +209,7 @@ namespace Classify_Application
 			// Refresh paints "Loading..." before the form opens; GotFocus restores the title.
 			label_ClassifyApplication.Text = "Loading...";
 			Refresh();
-			Application.Run(new Form1());
+			new Form1().ShowDialog();
 		}
 
 		private void ClassifyInfo()
@@ -224,14 +224,14 @@ namespace Classify_Application
 		{
 			label_ClassifyApplication.Text = "Loading...";
 			Refresh();
-			Application.Run(new Form2());
+			new Form2().ShowDialog();
 		}
 
 		private void ClassifyStart()
 		{
 			label_ClassifyApplication.Text = "Loading...";
 			Refresh();
-			Application.Run(new Form3());
+			new Form3().ShowDialog();
 		}
 
 		private void ClassifyNextSoftkeyLevel()
@@ -244,7 +244,7 @@ namespace Classify_Application
 
 			label_ClassifyApplication.Text = "Loading...";
 			Refresh();
-			Application.Run(new Form4());
+			new Form4().ShowDialog();
 		}
 
 		private void ClassifyKillSetup()

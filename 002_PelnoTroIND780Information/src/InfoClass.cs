@@ -23,9 +23,9 @@ namespace PelnoTro.IND780.Information
             if (ret_val == 0)
             {
                 language = int.Parse(SD_client.ReadSharedData("xs0115"));
-                // Application.Run blocks until the Recall window closes, so this constructor
+                // ShowDialog blocks until the Recall window closes, so this constructor
                 // returns only after that.
-                Application.Run(new Recall());
+                new Recall().ShowDialog();
             }
         }
 

@@ -133,7 +133,7 @@ namespace PelnoTro.IND780.Information
         {
             Weight menu = new Weight();
             // Recall is not closed first, so it stays open underneath the Weight screen.
-            Application.Run(menu);
+            menu.ShowDialog();
         }
         #endregion
 
@@ -141,7 +141,7 @@ namespace PelnoTro.IND780.Information
         private void RecallInformation()
         {
             Terminal menu = new Terminal();
-            Application.Run(menu);
+            menu.ShowDialog();
         }
         #endregion
 
@@ -149,7 +149,7 @@ namespace PelnoTro.IND780.Information
         private void RecallMetrology()
         {
             Metrology menu = new Metrology();
-            Application.Run(menu);
+            menu.ShowDialog();
         }
         #endregion
 
