@@ -7,6 +7,7 @@ cd "$(dirname "$0")"
 out=$1
 gcc -shared -fPIC -o "$out/liblangtran.so" langtran.c
 gcc -shared -fPIC -o "$out/libcoredll.so" coredll.c
+gcc -shared -fPIC -o "$out/libserialpreload.so" serialpreload.c -ldl
 for f in bitmaps/*.bmp; do
     cp "$f" "$out/Storage Card\\Terminal\\SKBMP\\COLOR\\$(basename "$f")"
 done

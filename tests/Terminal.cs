@@ -29,6 +29,17 @@ static class Terminal
         return path;
     }
 
+    // A serial port for the programs: socat's pseudo-terminal linked as "COM1:" or "COM2:" in the
+    // output folder, writing what arrives to a file. Stop it with Kill.
+    public static System.Diagnostics.Process Port(string name, string received)
+    {
+        System.Diagnostics.Process socat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("socat",
+            "-u pty,raw,echo=0,link=" + name + "\\: OPEN:" + received + ",creat,append") { UseShellExecute = false, WorkingDirectory = outDir });
+        for (int i = 0; i < 100 && !File.Exists(Path.Combine(outDir, name + ":")); i++)
+            System.Threading.Thread.Sleep(50);
+        return socat;
+    }
+
     // The value of a name as the data file holds it now.
     public static string Stored(string path, string name)
     {
