@@ -126,7 +126,7 @@ namespace Classify_Application
 			
 			RegisterSoftkeys();
 
-			GetLanguage();
+			if (SD_client.GetSharedDataConnectionStatus) GetLanguage();
 		}
 
 		private bool SharedDataServerConnect()
@@ -275,8 +275,8 @@ namespace Classify_Application
 		}
 
 		/// <summary>
-		/// Int32.Parse throws if xs0115 does not hold an integer, and this runs from the
-		/// constructor.
+		/// Runs from the constructor once connected; without a connection the language stays 0.
+		/// Int32.Parse throws if xs0115 does not hold an integer.
 		/// </summary>
 		private static void GetLanguage()
 		{			
