@@ -280,6 +280,8 @@ namespace Classify_Application
 				Classify_Application.ClassifyMain.SD_client.SetSharedData("xc0134", "1");
 
 				if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right) e.Handled = true;
+				// Enter only moves on: under Mono its character would clear the combo's selection.
+				if (e.KeyCode == Keys.Return) e.SuppressKeyPress = true;
 				// While Ctrl is held, every key is marked handled.
 				if (CtrlKeyPressed) e.Handled = true;
 			}

@@ -309,6 +309,9 @@ public class Form4 : System.Windows.Forms.Form
             else
             {
                 ClassifyMain.SD_client.SetSharedData("xc0134", "1");   // Indicate CV_MASK_KEYBOARD
+                // Enter only moves on: under Mono its character would clear the combo's selection.
+                if (e.KeyCode == Keys.Return)
+                    e.SuppressKeyPress = true;
                 if (CtrlKeyPressed)
                     e.Handled = true;
             }
