@@ -108,6 +108,12 @@ namespace PelnoTro.IND780.Information
 			mySoftkeys.SoftkeyDispatcher((int)e.KeyCode);
 		}
 
+		private void Common_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+		{
+			// Up and Down come to Common_KeyDown to scroll, rather than move the focus to the scroll bar.
+			e.IsInputKey = e.KeyCode == Keys.Up || e.KeyCode == Keys.Down;
+		}
+
 		/// <summary>
 		/// Up moves 10 and stops at 0. Down only moves while the result stays below Maximum. With
 		/// Maximum 25 the steps are 0, 10, 20, and then no further.
@@ -730,6 +736,7 @@ namespace PelnoTro.IND780.Information
       this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Metrology_KeyPress);
       this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Common_KeyUp);
       this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Common_KeyDown);
+      this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.Common_PreviewKeyDown);
       this.panel1.ResumeLayout(false);
       this.panel2.ResumeLayout(false);
       this.ResumeLayout(false);

@@ -159,6 +159,12 @@ namespace PelnoTro.IND780.Information
         }
 
 
+        private void Common_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            // Up and Down come to Common_KeyDown to scroll, rather than move the focus to the scroll bar.
+            e.IsInputKey = e.KeyCode == Keys.Up || e.KeyCode == Keys.Down;
+        }
+
         private void Common_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             //tell the sharedata client that a keywas pressed
@@ -991,6 +997,7 @@ namespace PelnoTro.IND780.Information
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Weight_Paint);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Common_KeyUp);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Common_KeyDown);
+            this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.Common_PreviewKeyDown);
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
