@@ -91,6 +91,10 @@ public class InformationTests
 
             VScrollBar scroll = Terminal.Get<VScrollBar>(weight, "vScrollBar1");
             Assert.Equal(105, scroll.Maximum);
+            // Down comes to the key handler rather than moving the focus to the scroll bar.
+            Message down = Message.Create(weight.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
+            Assert.Equal(PreProcessControlState.MessageNeeded, weight.PreProcessControlMessage(ref down));
+            Assert.False(scroll.Focused);
             for (int i = 0; i < 12; i++)
                 Terminal.Key(weight, weight, Keys.Down);
             Assert.Equal(100, scroll.Value);
@@ -116,6 +120,8 @@ public class InformationTests
             Assert.Equal("77", Terminal.Get<Label>(metrology, "label_ident_code_3").Text);
             Assert.Equal("14-Mar-2025 10.30.00 AM", Terminal.Get<Label>(metrology, "label_last_calibration_3").Text);
             Assert.Equal(25, Terminal.Get<VScrollBar>(metrology, "vScrollBar1").Maximum);
+            Message down = Message.Create(metrology.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
+            Assert.Equal(PreProcessControlState.MessageNeeded, metrology.PreProcessControlMessage(ref down));
 
             InfoClass.SD_client.SetSharedData("xd0139", "1");
             Terminal.Call(metrology, "LoadMetrologyData");
