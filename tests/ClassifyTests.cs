@@ -13,29 +13,29 @@ public class ClassifyMainTests
     [Fact]
     public void AdvancePagesBetweenLevelsAndEveryKeyWritesActivity()
     {
-        string data = Terminal.Data();
+        string data = Harness.Data();
         ClassifyMain main = new ClassifyMain();
-        Softkeys softkeys = Terminal.Get<Softkeys>(main, "mySoftkeys");
+        Softkeys softkeys = Harness.Get<Softkeys>(main, "mySoftkeys");
 
-        Terminal.Key(main, main, Keys.F5);
+        Harness.Key(main, main, Keys.F5);
         Assert.Equal(1, softkeys.SoftkeyLevel);
-        Assert.Equal("1", Terminal.Stored(data, "xc0134"));
-        Terminal.Key(main, main, Keys.F5);
+        Assert.Equal("1", Harness.Stored(data, "xc0134"));
+        Harness.Key(main, main, Keys.F5);
         Assert.Equal(0, softkeys.SoftkeyLevel);
     }
 
     [Fact]
     public void KillSetupOnLevelTwoSendsItToTheTerminal()
     {
-        Terminal.Data();
+        Harness.Data();
         ClassifyMain main = new ClassifyMain();
         TextWriter console = Console.Out;
         StringWriter output = new StringWriter();
         Console.SetOut(output);
         try
         {
-            Terminal.Key(main, main, Keys.F5);
-            Terminal.Key(main, main, Keys.F4);
+            Harness.Key(main, main, Keys.F5);
+            Harness.Key(main, main, Keys.F4);
         }
         finally
         {
@@ -49,14 +49,14 @@ public class ClassifyMainTests
     {
         Environment.SetEnvironmentVariable("SHARED_DATA_FILE", "/nonexistent/SharedData.txt");
         ClassifyMain main = new ClassifyMain();
-        Assert.Equal(Color.Red, Terminal.Get<Label>(main, "label_connected").BackColor);
+        Assert.Equal(Color.Red, Harness.Get<Label>(main, "label_connected").BackColor);
     }
 
     // The program started from its Main, its exit key pressed on the display.
     [Fact]
     public void ExitKeyEndsTheProgram()
     {
-        Terminal.Data();
+        Harness.Data();
         Process program = Process.Start(new ProcessStartInfo("mono", "ClassifyApplication.exe") { UseShellExecute = false });
         try
         {
@@ -89,75 +89,75 @@ public class ColoursTests
 {
     static Color Swatch(Form1 form, int classNumber)
     {
-        return ((Bitmap)Terminal.Get<PictureBox>(form, "pictureBox_class" + classNumber).Image).GetPixel(0, 0);
+        return ((Bitmap)Harness.Get<PictureBox>(form, "pictureBox_class" + classNumber).Image).GetPixel(0, 0);
     }
 
     [Fact]
     public void StoredColoursLoadWithSwatchesAndOkSavesAllTwelve()
     {
-        string data = Terminal.Data("ax0101=4", "ax0102=blue");
+        string data = Harness.Data("ax0101=4", "ax0102=blue");
         new ClassifyMain();
         using (Form1 form = new Form1())
         {
-            Assert.Equal(4, Terminal.Get<ComboBox>(form, "comboBox_class1").SelectedIndex);
+            Assert.Equal(4, Harness.Get<ComboBox>(form, "comboBox_class1").SelectedIndex);
             Assert.Equal(Color.Red.ToArgb(), Swatch(form, 1).ToArgb());
-            Assert.Equal(0, Terminal.Get<ComboBox>(form, "comboBox_class2").SelectedIndex);
+            Assert.Equal(0, Harness.Get<ComboBox>(form, "comboBox_class2").SelectedIndex);
             Assert.Equal(Color.White.ToArgb(), Swatch(form, 2).ToArgb());
 
-            Terminal.Get<ComboBox>(form, "comboBox_class3").SelectedIndex = 13;
+            Harness.Get<ComboBox>(form, "comboBox_class3").SelectedIndex = 13;
             Assert.Equal(Color.Magenta.ToArgb(), Swatch(form, 3).ToArgb());
             // A character typed into class 4's box leaves it without a selection, as under Mono.
-            ComboBox class4 = Terminal.Get<ComboBox>(form, "comboBox_class4");
+            ComboBox class4 = Harness.Get<ComboBox>(form, "comboBox_class4");
             typeof(ComboBox).GetMethod("OnTextKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(class4, new object[] { class4, new KeyPressEventArgs('x') });
             Assert.Equal(-1, class4.SelectedIndex);
 
-            Terminal.Call(form, "ClassifyColorsOK");
+            Harness.Call(form, "ClassifyColorsOK");
             string[] expected = { "4", "0", "13", "0", "4", "5", "6", "7", "8", "9", "10", "11" };
             for (int i = 0; i < 12; i++)
-                Assert.Equal(expected[i], Terminal.Stored(data, "ax01" + (i + 1).ToString("D2")));
+                Assert.Equal(expected[i], Harness.Stored(data, "ax01" + (i + 1).ToString("D2")));
         }
     }
 
     [Fact]
     public void ExitLeavesTheStoredColours()
     {
-        string data = Terminal.Data();
+        string data = Harness.Data();
         new ClassifyMain();
         using (Form1 form = new Form1())
         {
-            Terminal.Get<ComboBox>(form, "comboBox_class1").SelectedIndex = 9;
-            Terminal.Key(form, form, Keys.F1, down: null);
-            Assert.Equal("0", Terminal.Stored(data, "ax0101"));
+            Harness.Get<ComboBox>(form, "comboBox_class1").SelectedIndex = 9;
+            Harness.Key(form, form, Keys.F1, down: null);
+            Assert.Equal("0", Harness.Stored(data, "ax0101"));
         }
     }
 
     [Fact]
     public void EnterMovesToTheNextClassAndWrapsFromTwelveToOne()
     {
-        Terminal.Data();
+        Harness.Data();
         new ClassifyMain();
         using (Form1 form = new Form1())
         {
             form.Show();
-            ComboBox class6 = Terminal.Get<ComboBox>(form, "comboBox_class6");
-            ComboBox class12 = Terminal.Get<ComboBox>(form, "comboBox_class12");
-            VScrollBar scroll = Terminal.Get<VScrollBar>(form, "vScrollBar1");
+            ComboBox class6 = Harness.Get<ComboBox>(form, "comboBox_class6");
+            ComboBox class12 = Harness.Get<ComboBox>(form, "comboBox_class12");
+            VScrollBar scroll = Harness.Get<VScrollBar>(form, "vScrollBar1");
 
             class6.Focus();
             KeyEventArgs enter = new KeyEventArgs(Keys.Return);
-            Terminal.Call(form, "Common_KeyDown", class6, enter);
+            Harness.Call(form, "Common_KeyDown", class6, enter);
             Assert.True(enter.SuppressKeyPress);
-            Terminal.Call(form, "Common_KeyUp", class6, enter);
-            Assert.True(Terminal.Get<ComboBox>(form, "comboBox_class7").Focused);
+            Harness.Call(form, "Common_KeyUp", class6, enter);
+            Assert.True(Harness.Get<ComboBox>(form, "comboBox_class7").Focused);
             Assert.Equal(scroll.Maximum, scroll.Value);
 
             class12.Focus();
-            Terminal.Key(form, class12, Keys.Return);
-            Assert.True(Terminal.Get<ComboBox>(form, "comboBox_class1").Focused);
+            Harness.Key(form, class12, Keys.Return);
+            Assert.True(Harness.Get<ComboBox>(form, "comboBox_class1").Focused);
             Assert.Equal(0, scroll.Value);
 
             KeyEventArgs right = new KeyEventArgs(Keys.Right);
-            Terminal.Call(form, "Common_KeyUp", class12, right);
+            Harness.Call(form, "Common_KeyUp", class12, right);
             Assert.True(right.Handled);
         }
     }
@@ -167,13 +167,13 @@ public class ThresholdsTests
 {
     static TextBox Box(Form2 form, int classNumber)
     {
-        return Terminal.Get<TextBox>(form, classNumber == 13 ? "textBox_end_value" : "textBox_class" + classNumber);
+        return Harness.Get<TextBox>(form, classNumber == 13 ? "textBox_end_value" : "textBox_class" + classNumber);
     }
 
     [Fact]
     public void OkSavesTheThirteenValuesWithBlanksAndEqualNeighbours()
     {
-        string data = Terminal.Data();
+        string data = Harness.Data();
         new ClassifyMain();
         using (Form2 form = new Form2())
         {
@@ -184,56 +184,56 @@ public class ThresholdsTests
             Box(form, 3).Text = "";
             Box(form, 13).Text = "500.5";
 
-            Terminal.Call(form, "ClassifyThresholdsOK");
-            Assert.False(Terminal.Get<Panel>(form, "panel_error").Visible);
+            Harness.Call(form, "ClassifyThresholdsOK");
+            Assert.False(Harness.Get<Panel>(form, "panel_error").Visible);
             string[] expected = { "10", "10", "", "40", "50", "60", "70", "80", "90", "100", "110", "120", "500.5" };
             for (int i = 0; i < 13; i++)
-                Assert.Equal(expected[i], Terminal.Stored(data, "ay01" + (i + 1).ToString("D2")));
+                Assert.Equal(expected[i], Harness.Stored(data, "ay01" + (i + 1).ToString("D2")));
         }
     }
 
     [Fact]
     public void NonNumericEntryShowsTheErrorAndSavesNothing()
     {
-        string data = Terminal.Data();
+        string data = Harness.Data();
         new ClassifyMain();
         using (Form2 form = new Form2())
         {
             form.Show();
             Box(form, 4).Text = "4O";
             Box(form, 9).Text = "5";
-            Terminal.Call(form, "ClassifyThresholdsOK");
-            Assert.True(Terminal.Get<Panel>(form, "panel_error").Visible);
-            Assert.Equal("Invalid Entry Class 4", Terminal.Get<Label>(form, "label_error_header").Text);
-            Assert.Equal("40", Terminal.Stored(data, "ay0104"));
+            Harness.Call(form, "ClassifyThresholdsOK");
+            Assert.True(Harness.Get<Panel>(form, "panel_error").Visible);
+            Assert.Equal("Invalid Entry Class 4", Harness.Get<Label>(form, "label_error_header").Text);
+            Assert.Equal("40", Harness.Stored(data, "ay0104"));
         }
     }
 
     [Fact]
     public void DecreasingEntryShowsTheErrorAndEnterReturnsToIt()
     {
-        string data = Terminal.Data();
+        string data = Harness.Data();
         new ClassifyMain();
         using (Form2 form = new Form2())
         {
             form.Show();
             Box(form, 8).Text = "65";
-            Terminal.Call(form, "ClassifyThresholdsOK");
-            Panel error = Terminal.Get<Panel>(form, "panel_error");
+            Harness.Call(form, "ClassifyThresholdsOK");
+            Panel error = Harness.Get<Panel>(form, "panel_error");
             Assert.True(error.Visible);
-            Assert.Equal("Invalid Value Class 8", Terminal.Get<Label>(form, "label_error_header").Text);
-            Assert.Equal("80", Terminal.Stored(data, "ay0108"));
+            Assert.Equal("Invalid Value Class 8", Harness.Get<Label>(form, "label_error_header").Text);
+            Assert.Equal("80", Harness.Stored(data, "ay0108"));
 
-            Terminal.Key(form, Box(form, 1), Keys.Return);
+            Harness.Key(form, Box(form, 1), Keys.Return);
             Assert.False(error.Visible);
             Assert.True(Box(form, 8).Focused);
-            VScrollBar scroll = Terminal.Get<VScrollBar>(form, "vScrollBar1");
+            VScrollBar scroll = Harness.Get<VScrollBar>(form, "vScrollBar1");
             Assert.Equal(scroll.Maximum, scroll.Value);
 
-            Terminal.Key(form, Box(form, 8), Keys.Up);
+            Harness.Key(form, Box(form, 8), Keys.Up);
             Assert.Equal(scroll.Maximum - 10, scroll.Value);
-            Terminal.Key(form, Box(form, 8), Keys.Down);
-            Terminal.Key(form, Box(form, 8), Keys.Down);
+            Harness.Key(form, Box(form, 8), Keys.Down);
+            Harness.Key(form, Box(form, 8), Keys.Down);
             Assert.Equal(scroll.Maximum, scroll.Value);
         }
     }
@@ -243,7 +243,7 @@ public class WeighingTests
 {
     static Form3 Open(params string[] data)
     {
-        Terminal.Data(data);
+        Harness.Data(data);
         new ClassifyMain();
         Form3 form = new Form3();
         form.Show();
@@ -256,20 +256,20 @@ public class WeighingTests
         using (Form3 form = Open("ax0103=7"))
         {
             ClassifyMain.SD_client.SetSharedData("wt0102", " 25.5");
-            Label weight = Terminal.Get<Label>(form, "label_weight");
+            Label weight = Harness.Get<Label>(form, "label_weight");
             Assert.Equal("25.5", weight.Text);
-            Assert.Equal("Class 3", Terminal.Get<Label>(form, "label_Class").Text);
+            Assert.Equal("Class 3", Harness.Get<Label>(form, "label_Class").Text);
             Assert.Equal(Color.Purple, weight.BackColor);
             Assert.Equal(Color.White, weight.ForeColor);
-            Assert.Equal(" 25.5 3.20", Terminal.Get<Label>(form, "label_information").Text);
+            Assert.Equal(" 25.5 3.20", Harness.Get<Label>(form, "label_information").Text);
 
             ClassifyMain.SD_client.SetSharedData("wt0202", "95");
             Assert.Equal("25.5", weight.Text);
-            Assert.Equal("Class 3", Terminal.Get<Label>(form, "label_Class").Text);
-            Assert.Equal(" 25.5 95", Terminal.Get<Label>(form, "label_information").Text);
+            Assert.Equal("Class 3", Harness.Get<Label>(form, "label_Class").Text);
+            Assert.Equal(" 25.5 95", Harness.Get<Label>(form, "label_information").Text);
 
             ClassifyMain.SD_client.SetSharedData("wt0102", "10");
-            Assert.Equal("Class 2", Terminal.Get<Label>(form, "label_Class").Text);
+            Assert.Equal("Class 2", Harness.Get<Label>(form, "label_Class").Text);
         }
     }
 
@@ -279,17 +279,17 @@ public class WeighingTests
         using (Form3 form = Open())
         {
             ClassifyMain.SD_client.SetSharedData("wx0135", "1");
-            Assert.Equal("Net", Terminal.Get<Label>(form, "label_BG").Text);
+            Assert.Equal("Net", Harness.Get<Label>(form, "label_BG").Text);
             ClassifyMain.SD_client.SetSharedData("wx0135", "0");
-            Assert.Equal("Gross", Terminal.Get<Label>(form, "label_BG").Text);
+            Assert.Equal("Gross", Harness.Get<Label>(form, "label_BG").Text);
             ClassifyMain.SD_client.SetSharedData("wx0132", "1");
-            Assert.True(Terminal.Get<Label>(form, "label_zero").Visible);
+            Assert.True(Harness.Get<Label>(form, "label_zero").Visible);
             ClassifyMain.SD_client.SetSharedData("wx0131", "1");
-            Assert.True(Terminal.Get<Label>(form, "label_motion").Visible);
+            Assert.True(Harness.Get<Label>(form, "label_motion").Visible);
             ClassifyMain.SD_client.SetSharedData("wx0231", "0");
-            Assert.True(Terminal.Get<Label>(form, "label_motion").Visible);
+            Assert.True(Harness.Get<Label>(form, "label_motion").Visible);
             ClassifyMain.SD_client.SetSharedData("wx0131", "0");
-            Assert.False(Terminal.Get<Label>(form, "label_motion").Visible);
+            Assert.False(Harness.Get<Label>(form, "label_motion").Visible);
         }
     }
 
@@ -298,52 +298,52 @@ public class WeighingTests
     {
         using (Form3 form = Open())
         {
-            TextBox entry = Terminal.Get<TextBox>(form, "textBox_tare");
-            Label status = Terminal.Get<Label>(form, "label_status");
-            Terminal.Key(form, form, Keys.NumPad2);
+            TextBox entry = Harness.Get<TextBox>(form, "textBox_tare");
+            Label status = Harness.Get<Label>(form, "label_status");
+            Harness.Key(form, form, Keys.NumPad2);
             Assert.Equal("2", entry.Text);
-            Terminal.Key(form, entry, Keys.F6);
+            Harness.Key(form, entry, Keys.F6);
             Assert.Equal("2", ClassifyMain.SD_client.ReadSharedData("xt0101"));
-            Assert.Equal("Scale 2", Terminal.Get<Label>(form, "label_scale").Text);
+            Assert.Equal("Scale 2", Harness.Get<Label>(form, "label_scale").Text);
             Assert.Equal("", entry.Text);
 
-            Terminal.Key(form, entry, Keys.F8);
+            Harness.Key(form, entry, Keys.F8);
             Assert.Equal("3.20", ClassifyMain.SD_client.ReadSharedData("ws0210"));
-            Assert.Equal("Net", Terminal.Get<Label>(form, "label_BG").Text);
+            Assert.Equal("Net", Harness.Get<Label>(form, "label_BG").Text);
             Assert.Equal("Tare", status.Text);
 
-            Terminal.Key(form, entry, Keys.Back);
+            Harness.Key(form, entry, Keys.Back);
             Assert.Equal("0", ClassifyMain.SD_client.ReadSharedData("ws0210"));
             Assert.Equal("3.20", ClassifyMain.SD_client.ReadSharedData("wt0202"));
             Assert.Equal("Clear", status.Text);
 
             ClassifyMain.SD_client.SetSharedData("ws0210", "1");
-            Terminal.Key(form, entry, Keys.Back);
+            Harness.Key(form, entry, Keys.Back);
             Assert.Equal("1", ClassifyMain.SD_client.ReadSharedData("ws0210"));
 
             entry.Text = "1.5";
-            Terminal.Key(form, entry, Keys.F8);
+            Harness.Key(form, entry, Keys.F8);
             Assert.Equal("1.5", ClassifyMain.SD_client.ReadSharedData("ws0210"));
             Assert.Equal("1.70", ClassifyMain.SD_client.ReadSharedData("wt0202"));
             Assert.Equal("Preset Tare", status.Text);
 
             entry.Text = "1..5";
-            Terminal.Key(form, entry, Keys.F8);
-            Assert.True(Terminal.Get<Panel>(form, "panel_error").Visible);
-            Assert.Equal("Error", Terminal.Get<Label>(form, "label_error_header").Text);
-            Terminal.Key(form, entry, Keys.Return);
-            Assert.False(Terminal.Get<Panel>(form, "panel_error").Visible);
+            Harness.Key(form, entry, Keys.F8);
+            Assert.True(Harness.Get<Panel>(form, "panel_error").Visible);
+            Assert.Equal("Error", Harness.Get<Label>(form, "label_error_header").Text);
+            Harness.Key(form, entry, Keys.Return);
+            Assert.False(Harness.Get<Panel>(form, "panel_error").Visible);
 
             entry.Text = "";
-            Terminal.Key(form, entry, Keys.F7);
+            Harness.Key(form, entry, Keys.F7);
             Assert.Equal("0", ClassifyMain.SD_client.ReadSharedData("wt0201"));
-            Assert.Equal("0", Terminal.Get<Label>(form, "label_weight").Text);
+            Assert.Equal("0", Harness.Get<Label>(form, "label_weight").Text);
             Assert.Equal("Zero", status.Text);
 
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(output);
-            try { Terminal.Key(form, entry, Keys.F9); }
+            try { Harness.Key(form, entry, Keys.F9); }
             finally { Console.SetOut(console); }
             Assert.Equal("Print scale 2: 0 kg", output.ToString().Trim());
             Assert.Equal("Print", status.Text);
@@ -354,21 +354,21 @@ public class WeighingTests
     public void ClockDisplayModeStopAndExit()
     {
         Form3 form = Open("xp0113=61", "xd0104=07:08:09");
-        Terminal.Call(form, "timer2_Tick", form, EventArgs.Empty);
-        Assert.Equal("07:08:09", Terminal.Get<Label>(form, "label_time").Text);
-        Assert.Equal("1:01", Terminal.Get<Label>(form, "label_ontime").Text);
+        Harness.Call(form, "timer2_Tick", form, EventArgs.Empty);
+        Assert.Equal("07:08:09", Harness.Get<Label>(form, "label_time").Text);
+        Assert.Equal("1:01", Harness.Get<Label>(form, "label_ontime").Text);
 
-        Terminal.Key(form, form, Keys.F3);
-        Assert.Equal(" Bottom Y = 96", Terminal.Get<Label>(form, "label_displayMode").Text);
-        Terminal.Key(form, form, Keys.F3);
-        Assert.Equal(" Bottom Y = 168", Terminal.Get<Label>(form, "label_displayMode").Text);
+        Harness.Key(form, form, Keys.F3);
+        Assert.Equal(" Bottom Y = 96", Harness.Get<Label>(form, "label_displayMode").Text);
+        Harness.Key(form, form, Keys.F3);
+        Assert.Equal(" Bottom Y = 168", Harness.Get<Label>(form, "label_displayMode").Text);
 
-        Terminal.Key(form, form, Keys.F4);
+        Harness.Key(form, form, Keys.F4);
         ClassifyMain.SD_client.SetSharedData("wt0102", "42");
-        Assert.Equal("******", Terminal.Get<Label>(form, "label_weight").Text);
-        Assert.False(Terminal.Get<Timer>(form, "timer2").Enabled);
+        Assert.Equal("******", Harness.Get<Label>(form, "label_weight").Text);
+        Assert.False(Harness.Get<Timer>(form, "timer2").Enabled);
 
-        Terminal.Key(form, form, Keys.F1);
+        Harness.Key(form, form, Keys.F1);
         Assert.True(form.IsDisposed);
     }
 }
@@ -378,42 +378,42 @@ public class ComConfigureTests
     [Fact]
     public void SettingsLoadAndLeavingABoxStoresIt()
     {
-        string data = Terminal.Data("az0201=COM9", "ax0202=7", "ax0203=5", "ax0204=x");
+        string data = Harness.Data("az0201=COM9", "ax0202=7", "ax0203=5", "ax0204=x");
         new ClassifyMain();
         using (Form4 form = new Form4())
         {
-            ComboBox port = Terminal.Get<ComboBox>(form, "comboBox_com_port");
-            ComboBox baud = Terminal.Get<ComboBox>(form, "comboBox_baud");
+            ComboBox port = Harness.Get<ComboBox>(form, "comboBox_com_port");
+            ComboBox baud = Harness.Get<ComboBox>(form, "comboBox_baud");
             Assert.Equal(-1, port.SelectedIndex);
             Assert.Equal(7, baud.SelectedIndex);
-            Assert.Equal(0, Terminal.Get<ComboBox>(form, "comboBox_data_bits").SelectedIndex);
-            Assert.Equal(0, Terminal.Get<ComboBox>(form, "comboBox_parity").SelectedIndex);
+            Assert.Equal(0, Harness.Get<ComboBox>(form, "comboBox_data_bits").SelectedIndex);
+            Assert.Equal(0, Harness.Get<ComboBox>(form, "comboBox_parity").SelectedIndex);
 
             port.Text = "COM2";
-            Terminal.Call(form, "common_combobox_LostFocus", port, EventArgs.Empty);
-            Assert.Equal("COM2", Terminal.Stored(data, "az0201"));
+            Harness.Call(form, "common_combobox_LostFocus", port, EventArgs.Empty);
+            Assert.Equal("COM2", Harness.Stored(data, "az0201"));
             baud.SelectedIndex = 3;
-            Terminal.Call(form, "common_combobox_LostFocus", baud, EventArgs.Empty);
-            Assert.Equal("3", Terminal.Stored(data, "ax0202"));
+            Harness.Call(form, "common_combobox_LostFocus", baud, EventArgs.Empty);
+            Assert.Equal("3", Harness.Stored(data, "ax0202"));
         }
     }
 
     [Fact]
     public void EnterMovesToTheNextBoxAndKeepsTheSelection()
     {
-        string data = Terminal.Data();
+        string data = Harness.Data();
         new ClassifyMain();
         using (Form4 form = new Form4())
         {
             form.Show();
-            ComboBox flow = Terminal.Get<ComboBox>(form, "comboBox_flow_control");
+            ComboBox flow = Harness.Get<ComboBox>(form, "comboBox_flow_control");
             flow.Focus();
             KeyEventArgs enter = new KeyEventArgs(Keys.Return);
-            Terminal.Call(form, "Common_KeyDown", flow, enter);
+            Harness.Call(form, "Common_KeyDown", flow, enter);
             Assert.True(enter.SuppressKeyPress);
-            Terminal.Call(form, "Common_KeyUp", flow, enter);
-            Assert.True(Terminal.Get<ComboBox>(form, "comboBox_com_port").Focused);
-            Assert.Equal("1", Terminal.Stored(data, "xc0134"));
+            Harness.Call(form, "Common_KeyUp", flow, enter);
+            Assert.True(Harness.Get<ComboBox>(form, "comboBox_com_port").Focused);
+            Assert.Equal("1", Harness.Stored(data, "xc0134"));
         }
     }
 }

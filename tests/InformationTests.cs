@@ -36,7 +36,7 @@ public class InformationTests
 
     static void Connect(params string[] data)
     {
-        Terminal.Data(data);
+        Harness.Data(data);
         InfoClass.SD_client = new SDclient();
         InfoClass.SD_client.ConnectToSharedDataServer("admin", "");
     }
@@ -44,16 +44,16 @@ public class InformationTests
     [Fact]
     public void InfoKeyOfEitherProgramOpensRecall()
     {
-        Terminal.Data("nc0101=10.0.0.5");
+        Harness.Data("nc0101=10.0.0.5");
         ClassifyMain main = new ClassifyMain();
-        Form recall = Opened(() => Terminal.Key(main, main, Keys.F4));
+        Form recall = Opened(() => Harness.Key(main, main, Keys.F4));
         Assert.IsType<Recall>(recall);
-        Assert.Equal("10.0.0.5", Terminal.Get<Label>(recall, "label_ip_address_data").Text);
-        Assert.Equal("IP Address", Terminal.Get<Label>(recall, "label_ip_address_text").Text);
-        Assert.Equal("Recall Information", Terminal.Get<Label>(recall, "label_recall_information").Text);
+        Assert.Equal("10.0.0.5", Harness.Get<Label>(recall, "label_ip_address_data").Text);
+        Assert.Equal("IP Address", Harness.Get<Label>(recall, "label_ip_address_text").Text);
+        Assert.Equal("Recall Information", Harness.Get<Label>(recall, "label_recall_information").Text);
 
         using (MyFirstCustomApplication.Form1 form = new MyFirstCustomApplication.Form1())
-            Assert.IsType<Recall>(Opened(() => Terminal.Call(form, "Form1_KeyUp", form, new KeyEventArgs(Keys.F1))));
+            Assert.IsType<Recall>(Opened(() => Harness.Call(form, "Form1_KeyUp", form, new KeyEventArgs(Keys.F1))));
     }
 
     [Fact]
@@ -62,10 +62,10 @@ public class InformationTests
         Connect();
         Recall recall = new Recall();
         recall.Show();
-        Assert.IsType<Weight>(Opened(() => Terminal.Key(recall, recall, Keys.F2)));
-        Assert.IsType<PelnoTro.IND780.Information.Terminal>(Opened(() => Terminal.Key(recall, recall, Keys.F3)));
-        Assert.IsType<Metrology>(Opened(() => Terminal.Key(recall, recall, Keys.F4)));
-        Terminal.Key(recall, recall, Keys.F1);
+        Assert.IsType<Weight>(Opened(() => Harness.Key(recall, recall, Keys.F2)));
+        Assert.IsType<PelnoTro.IND780.Information.Terminal>(Opened(() => Harness.Key(recall, recall, Keys.F3)));
+        Assert.IsType<Metrology>(Opened(() => Harness.Key(recall, recall, Keys.F4)));
+        Harness.Key(recall, recall, Keys.F1);
         Assert.True(recall.IsDisposed);
     }
 
@@ -76,29 +76,29 @@ public class InformationTests
         using (Weight weight = new Weight())
         {
             weight.Show();
-            Assert.True(Terminal.Get<Label>(weight, "label_scale_1_net").Visible);
-            Assert.False(Terminal.Get<Label>(weight, "label_scale_2").Visible);
-            Assert.True(Terminal.Get<Label>(weight, "label_scale_sum").Visible);
-            Assert.True(Terminal.Get<Label>(weight, "label_fm_3_gross").Visible);
-            Assert.False(Terminal.Get<Label>(weight, "label_fm_1").Visible);
-            Assert.Equal("Weight Recall", Terminal.Get<Label>(weight, "label_weight_recall").Text);
+            Assert.True(Harness.Get<Label>(weight, "label_scale_1_net").Visible);
+            Assert.False(Harness.Get<Label>(weight, "label_scale_2").Visible);
+            Assert.True(Harness.Get<Label>(weight, "label_scale_sum").Visible);
+            Assert.True(Harness.Get<Label>(weight, "label_fm_3_gross").Visible);
+            Assert.False(Harness.Get<Label>(weight, "label_fm_1").Visible);
+            Assert.Equal("Weight Recall", Harness.Get<Label>(weight, "label_weight_recall").Text);
 
-            Terminal.Call(weight, "timer1_Tick", weight, EventArgs.Empty);
-            Assert.Equal("12.50 kg", Terminal.Get<Label>(weight, "label_scale_1_gross").Text);
-            Assert.Equal("0 kg PT", Terminal.Get<Label>(weight, "label_scale_1_tare").Text);
-            Assert.Equal("12.50 kg", Terminal.Get<Label>(weight, "label_scale_1_net").Text);
-            Assert.Equal("4.5 l/min", Terminal.Get<Label>(weight, "label_fm_3_gross").Text);
+            Harness.Call(weight, "timer1_Tick", weight, EventArgs.Empty);
+            Assert.Equal("12.50 kg", Harness.Get<Label>(weight, "label_scale_1_gross").Text);
+            Assert.Equal("0 kg PT", Harness.Get<Label>(weight, "label_scale_1_tare").Text);
+            Assert.Equal("12.50 kg", Harness.Get<Label>(weight, "label_scale_1_net").Text);
+            Assert.Equal("4.5 l/min", Harness.Get<Label>(weight, "label_fm_3_gross").Text);
 
-            VScrollBar scroll = Terminal.Get<VScrollBar>(weight, "vScrollBar1");
+            VScrollBar scroll = Harness.Get<VScrollBar>(weight, "vScrollBar1");
             Assert.Equal(105, scroll.Maximum);
             // Down comes to the key handler rather than moving the focus to the scroll bar.
             Message down = Message.Create(weight.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
             Assert.Equal(PreProcessControlState.MessageNeeded, weight.PreProcessControlMessage(ref down));
             Assert.False(scroll.Focused);
             for (int i = 0; i < 12; i++)
-                Terminal.Key(weight, weight, Keys.Down);
+                Harness.Key(weight, weight, Keys.Down);
             Assert.Equal(100, scroll.Value);
-            Terminal.Key(weight, weight, Keys.Up);
+            Harness.Key(weight, weight, Keys.Up);
             Assert.Equal(90, scroll.Value);
         }
     }
@@ -110,22 +110,22 @@ public class InformationTests
             "ce0337=168199168 31167692", "xs0110=4", "xs0111=4", "xs0112=-", "xs0113=.");
         using (Metrology metrology = new Metrology())
         {
-            Assert.Equal("7.1.02 1234", Terminal.Get<Label>(metrology, "label_version_number_data").Text);
-            Assert.Equal("Not Approved", Terminal.Get<Label>(metrology, "label_approved").Text);
-            Assert.Equal("Locked", Terminal.Get<Label>(metrology, "label_locked").Text);
-            Assert.Equal("3", Terminal.Get<Label>(metrology, "label_ident_code_1").Text);
-            Assert.Equal("--------", Terminal.Get<Label>(metrology, "label_last_calibration_1").Text);
-            Assert.Equal("--", Terminal.Get<Label>(metrology, "label_ident_code_2").Text);
-            Assert.Equal("--------", Terminal.Get<Label>(metrology, "label_last_calibration_2").Text);
-            Assert.Equal("77", Terminal.Get<Label>(metrology, "label_ident_code_3").Text);
-            Assert.Equal("14-Mar-2025 10.30.00 AM", Terminal.Get<Label>(metrology, "label_last_calibration_3").Text);
-            Assert.Equal(25, Terminal.Get<VScrollBar>(metrology, "vScrollBar1").Maximum);
+            Assert.Equal("7.1.02 1234", Harness.Get<Label>(metrology, "label_version_number_data").Text);
+            Assert.Equal("Not Approved", Harness.Get<Label>(metrology, "label_approved").Text);
+            Assert.Equal("Locked", Harness.Get<Label>(metrology, "label_locked").Text);
+            Assert.Equal("3", Harness.Get<Label>(metrology, "label_ident_code_1").Text);
+            Assert.Equal("--------", Harness.Get<Label>(metrology, "label_last_calibration_1").Text);
+            Assert.Equal("--", Harness.Get<Label>(metrology, "label_ident_code_2").Text);
+            Assert.Equal("--------", Harness.Get<Label>(metrology, "label_last_calibration_2").Text);
+            Assert.Equal("77", Harness.Get<Label>(metrology, "label_ident_code_3").Text);
+            Assert.Equal("14-Mar-2025 10.30.00 AM", Harness.Get<Label>(metrology, "label_last_calibration_3").Text);
+            Assert.Equal(25, Harness.Get<VScrollBar>(metrology, "vScrollBar1").Maximum);
             Message down = Message.Create(metrology.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
             Assert.Equal(PreProcessControlState.MessageNeeded, metrology.PreProcessControlMessage(ref down));
 
             InfoClass.SD_client.SetSharedData("xd0139", "1");
-            Terminal.Call(metrology, "LoadMetrologyData");
-            Assert.Equal("Unlocked", Terminal.Get<Label>(metrology, "label_locked").Text);
+            Harness.Call(metrology, "LoadMetrologyData");
+            Assert.Equal("Unlocked", Harness.Get<Label>(metrology, "label_locked").Text);
         }
     }
 
@@ -157,21 +157,21 @@ public class MyFirstCustomApplicationTests
     [Fact]
     public void WeightChangeShowsWeightAndUnitAndOutputKeysWriteTheOutput()
     {
-        string data = Terminal.Data("wt0103=lb");
+        string data = Harness.Data("wt0103=lb");
         using (MyFirstCustomApplication.Form1 form = new MyFirstCustomApplication.Form1())
         {
             form.Show();
             SDclient terminal = new SDclient();
             terminal.ConnectToSharedDataServer("admin", "");
             terminal.SetSharedData("wt0102", "7.25");
-            Assert.Equal("7.25 lb", Terminal.Get<Label>(form, "lbl_weight_data").Text);
+            Assert.Equal("7.25 lb", Harness.Get<Label>(form, "lbl_weight_data").Text);
 
-            Label info = Terminal.Get<Label>(form, "lbl_terminal_info_data");
-            Terminal.Key(form, form, Keys.F4, down: null, up: "Form1_KeyUp");
-            Assert.Equal("1", Terminal.Stored(data, "di0505"));
+            Label info = Harness.Get<Label>(form, "lbl_terminal_info_data");
+            Harness.Key(form, form, Keys.F4, down: null, up: "Form1_KeyUp");
+            Assert.Equal("1", Harness.Stored(data, "di0505"));
             Assert.Equal("Output 0.5.1 should be ON", info.Text);
-            Terminal.Key(form, form, Keys.F5, down: null, up: "Form1_KeyUp");
-            Assert.Equal("0", Terminal.Stored(data, "di0505"));
+            Harness.Key(form, form, Keys.F5, down: null, up: "Form1_KeyUp");
+            Assert.Equal("0", Harness.Stored(data, "di0505"));
             Assert.Equal("Output 0.5.1 should be OFF", info.Text);
         }
     }

@@ -12,15 +12,15 @@ public class SerialTests
     public void ComConnectOpensTheStoredPortAndReportWritesToIt()
     {
         string received = Path.GetTempFileName();
-        System.Diagnostics.Process port = Terminal.Port("COM1", received);
+        System.Diagnostics.Process port = Harness.Port("COM1", received);
         try
         {
-            Terminal.Data("az0201=COM1", "ax0202=5", "ax0203=0", "ax0204=1", "ax0205=2", "ax0206=1");
+            Harness.Data("az0201=COM1", "ax0202=5", "ax0203=0", "ax0204=1", "ax0205=2", "ax0206=1");
             new ClassifyMain();
             using (Form4 form = new Form4())
             {
-                Terminal.Call(form, "ComConnect");
-                Label status = Terminal.Get<Label>(form, "label_connection_status");
+                Harness.Call(form, "ComConnect");
+                Label status = Harness.Get<Label>(form, "label_connection_status");
                 Assert.Equal("Serial Port Open", status.Text);
                 Assert.Equal(Color.Lime, status.ForeColor);
                 SerialPort serial = ClassifyMain.serialPort_1;
@@ -35,9 +35,9 @@ public class SerialTests
                 using (Form3 weighing = new Form3())
                 {
                     weighing.Show();
-                    Assert.Equal("COM1 Open", Terminal.Get<Label>(weighing, "label_serial_status").Text);
+                    Assert.Equal("COM1 Open", Harness.Get<Label>(weighing, "label_serial_status").Text);
                     ClassifyMain.SD_client.SetSharedData("wt0102", "15.5");
-                    Terminal.Call(weighing, "ClassifyReport");
+                    Harness.Call(weighing, "ClassifyReport");
                 }
                 string expected = "Class 2\t\t15.5 kg\t12/13/26\t15:20:00";
                 for (int i = 0; i < 100 && !File.ReadAllText(received).Contains(expected); i++)
@@ -46,7 +46,7 @@ public class SerialTests
                 Assert.Equal("Description\tWeight\t\tDate\t\tTime\r", lines[0]);
                 Assert.Contains(expected + "\r", lines);
 
-                Terminal.Call(form, "ComDisconnect");
+                Harness.Call(form, "ComDisconnect");
                 Assert.False(serial.IsOpen);
                 Assert.Equal("Serial Port Closed", status.Text);
             }
@@ -61,16 +61,16 @@ public class SerialTests
     [Fact]
     public void ComConnectRefusesAnUnknownOrMissingPort()
     {
-        Terminal.Data("az0201=COM7");
+        Harness.Data("az0201=COM7");
         new ClassifyMain();
         using (Form4 form = new Form4())
         {
-            Terminal.Call(form, "ComConnect");
-            Assert.Equal("Invalid Port Name", Terminal.Get<Label>(form, "label_connection_status").Text);
+            Harness.Call(form, "ComConnect");
+            Assert.Equal("Invalid Port Name", Harness.Get<Label>(form, "label_connection_status").Text);
 
             ClassifyMain.SD_client.SetSharedData("az0201", "COM2");
-            Terminal.Call(form, "ComConnect");
-            Assert.Equal("Serial Port Error", Terminal.Get<Label>(form, "label_connection_status").Text);
+            Harness.Call(form, "ComConnect");
+            Assert.Equal("Serial Port Error", Harness.Get<Label>(form, "label_connection_status").Text);
             Assert.False(ClassifyMain.serialPort_2.IsOpen);
         }
     }

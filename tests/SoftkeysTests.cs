@@ -9,7 +9,7 @@ public class SoftkeysTests
 
     static Softkeys Allocated(Form form)
     {
-        Terminal.Data();
+        Harness.Data();
         Softkeys softkeys = new Softkeys();
         softkeys.AllocateSoftkeys(form, 175, Path);
         return softkeys;
@@ -45,7 +45,7 @@ public class SoftkeysTests
             Assert.Equal(2, softkeys.SoftkeyLevel);
             softkeys.SoftkeyDispatcher((int)Keys.F5);
             Assert.Equal(0, softkeys.SoftkeyLevel);
-            Assert.False(Terminal.Get<PictureBox>(softkeys, "pbx_More").Visible);
+            Assert.False(Harness.Get<PictureBox>(softkeys, "pbx_More").Visible);
         }
     }
 

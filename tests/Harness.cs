@@ -7,9 +7,9 @@ using System.Windows.Forms;
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 // Helpers: a fresh copy of the shipped data file for each test, and reflection into the forms.
-static class Terminal
+static class Harness
 {
-    static readonly string outDir = Path.GetDirectoryName(typeof(Terminal).Assembly.Location);
+    static readonly string outDir = Path.GetDirectoryName(typeof(Harness).Assembly.Location);
 
     // Copies out/SharedData.txt with the given "name=value" changes to a new file, names it in
     // SHARED_DATA_FILE and runs from the output folder, where the bitmaps and native libraries are.
