@@ -244,10 +244,17 @@ namespace PelnoTro.IND780.SharedDataClient
         {
             foreach (string line in text.Split('\n'))
             {
-                int equals = line.IndexOf('=');
-                if (equals > 0 && !line.StartsWith("#"))
-                    yield return new KeyValuePair<string, string>(line.Substring(0, equals).Trim(), line.Substring(equals + 1).TrimEnd('\r'));
+                string name = NameOf(line);
+                if (name != null)
+                    yield return new KeyValuePair<string, string>(name, line.Substring(line.IndexOf('=') + 1).TrimEnd('\r'));
             }
+        }
+
+        // The name of a name=value line; null for a comment or any other line.
+        static string NameOf(string line)
+        {
+            int equals = line.IndexOf('=');
+            return equals > 0 && !line.StartsWith("#") ? line.Substring(0, equals).Trim() : null;
         }
 
         // Writes the table back in the file's own order, keeping its comment lines. Called under tableLock.
@@ -259,8 +266,7 @@ namespace PelnoTro.IND780.SharedDataClient
             HashSet<string> written = new HashSet<string>();
             foreach (string line in fileText.TrimEnd('\n').Split('\n'))
             {
-                int equals = line.IndexOf('=');
-                string name = equals > 0 && !line.StartsWith("#") ? line.Substring(0, equals).Trim() : null;
+                string name = NameOf(line);
                 lines.Add(name != null && written.Add(name) ? name + "=" + table[name] : line.TrimEnd('\r'));
             }
             foreach (KeyValuePair<string, string> entry in table)
