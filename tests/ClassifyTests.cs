@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Classify_Application;
@@ -29,19 +28,8 @@ public class ClassifyMainTests
     {
         Harness.Data();
         ClassifyMain main = new ClassifyMain();
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            Harness.Key(main, main, Keys.F5);
-            Harness.Key(main, main, Keys.F4);
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        Assert.Equal("KillSetup", output.ToString().Trim());
+        Harness.Key(main, main, Keys.F5);
+        Assert.Equal("KillSetup", Harness.Output(() => Harness.Key(main, main, Keys.F4)));
     }
 
     [Fact]
@@ -340,12 +328,7 @@ public class WeighingTests
             Assert.Equal("0", Harness.Get<Label>(form, "label_weight").Text);
             Assert.Equal("Zero", status.Text);
 
-            TextWriter console = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(output);
-            try { Harness.Key(form, entry, Keys.F9); }
-            finally { Console.SetOut(console); }
-            Assert.Equal("Print scale 2: 0 kg", output.ToString().Trim());
+            Assert.Equal("Print scale 2: 0 kg", Harness.Output(() => Harness.Key(form, entry, Keys.F9)));
             Assert.Equal("Print", status.Text);
         }
     }

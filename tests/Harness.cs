@@ -64,6 +64,17 @@ static class Harness
         return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
     }
 
+    // What an action writes to standard output, the terminal's printer and setup line here.
+    public static string Output(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try { action(); }
+        finally { Console.SetOut(console); }
+        return output.ToString().Trim();
+    }
+
     // A key pressed and released on a control, given to the form's own key handlers.
     public static void Key(Form form, object sender, Keys key, string down = "Common_KeyDown", string up = "Common_KeyUp")
     {
