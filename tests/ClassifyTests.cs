@@ -48,14 +48,20 @@ public class ClassifyMainTests
         Process program = Process.Start(new ProcessStartInfo("mono", "ClassifyApplication.exe") { UseShellExecute = false });
         try
         {
-            string window = "";
-            for (int i = 0; i < 100 && window == ""; i++)
+            // The window exists before it is shown, and a shown window may not take keys yet:
+            // press F1 on the visible window again until the program ends, 100 tries at most.
+            bool pressed = false;
+            for (int i = 0; i < 100 && !program.HasExited; i++)
             {
-                System.Threading.Thread.Sleep(100);
-                window = Run("xdotool", "search --name ^ClassifyMain$").Trim();
+                string window = Run("xdotool", "search --onlyvisible --name ^ClassifyMain$").Trim();
+                if (window != "")
+                {
+                    Run("xdotool", "windowfocus " + window.Split('\n')[0] + " key F1");
+                    pressed = true;
+                }
+                program.WaitForExit(300);
             }
-            Run("xdotool", "windowfocus " + window.Split('\n')[0] + " sleep 0.2 key F1");
-            Assert.True(program.WaitForExit(10000));
+            Assert.True(pressed && program.HasExited);
         }
         finally
         {
