@@ -46,6 +46,23 @@ public class SoftkeysTests
             softkeys.SoftkeyDispatcher((int)Keys.F5);
             Assert.Equal(0, softkeys.SoftkeyLevel);
             Assert.False(Harness.Get<PictureBox>(softkeys, "pbx_More").Visible);
+
+            // A disabled key keeps its method but is not dispatched.
+            Assert.True(softkeys.EnableSoftKey(0, 0, false));
+            Assert.False(softkeys.SoftkeyDispatcher((int)Keys.F1));
+            Assert.Equal(new[] { "F1 on 0", "F3 on 1", "F1 on 1" }, called);
+        }
+    }
+
+    [Fact]
+    public void TheMoreKeyKeepsItsBitmapFromTheFolderGivenWhenLevelsAreSetFirst()
+    {
+        using (Form form = new Form())
+        {
+            Softkeys softkeys = Allocated(form);
+            softkeys.NumberOfLevels = 2;
+            softkeys.LoadSoftkeys(1, 4, true, Path + "ok.bmp", null);
+            Assert.True(softkeys.EnableSoftKey(1, 4, true));
         }
     }
 
@@ -86,5 +103,9 @@ public class SoftkeysTests
             Assert.True(softkeys.ApplicationAndScaleKeysDispatcher((int)key));
         Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 6, 7 }, called);
         Assert.False(softkeys.ApplicationAndScaleKeysDispatcher((int)Keys.F1));
+
+        softkeys.LoadApplicationAndScaleKeys(0, false, () => called.Add(8));
+        Assert.False(softkeys.ApplicationAndScaleKeysDispatcher((int)Keys.F10));
+        Assert.Equal(8, called.Count);
     }
 }

@@ -44,8 +44,7 @@ namespace PelnoTro.IND780.Softkeys
 	};
 
       /// <summary>
-      /// The enabled flag is stored here, but ApplicationAndScaleKeysDispatcher calls the handler
-      /// without reading it.
+      /// ApplicationAndScaleKeysDispatcher calls the handler only while the enabled flag is set.
       /// </summary>
       private struct applScaleKey
       {
@@ -115,9 +114,9 @@ namespace PelnoTro.IND780.Softkeys
     }
 	
 	/// <summary>
-	/// Runs from the constructor, so the paths here are built from whatever bitmapRootPath holds at
-	/// construction; AllocateSoftkeys does not rebuild them later. Index 4 of every level is marked
-	/// as the "More" key, which DisplayNextSoftkeyLevel requires before it will page.
+	/// Runs from the constructor and again from AllocateSoftkeys, which rebuilds the default paths
+	/// from the bitmap folder it is given. Index 4 of every level is marked as the "More" key, which
+	/// DisplayNextSoftkeyLevel requires before it will page.
 	/// </summary>
 	void InitializeSoftkeys()
 	{
@@ -131,12 +130,12 @@ namespace PelnoTro.IND780.Softkeys
 				((softkey[]) softkeysArray[i])[j].enabled = true;
 				if(j == 4)
 				{
-					((softkey[]) softkeysArray[i])[j].graphicPath = bitmapRootPath + "\\advance.bmp";
+					((softkey[]) softkeysArray[i])[j].graphicPath = bitmapRootPath + "advance.bmp";
 					((softkey[]) softkeysArray[i])[j].moreKey = true;
 				}
 				else
 				{
-					((softkey[]) softkeysArray[i])[j].graphicPath = bitmapRootPath + "\\blank.bmp";
+					((softkey[]) softkeysArray[i])[j].graphicPath = bitmapRootPath + "blank.bmp";
 					((softkey[]) softkeysArray[i])[j].moreKey = false;
 				}
 				((softkey[]) softkeysArray[i])[j].mySoftkeyMethod = null;
@@ -172,7 +171,8 @@ namespace PelnoTro.IND780.Softkeys
        g.DrawLine(skLinePen, 182, this.softkeysTopPosition - 1, 182, this.softkeysTopPosition - 1 + 40);
        g.DrawLine(skLinePen, 243, this.softkeysTopPosition - 1, 243, this.softkeysTopPosition - 1 + 40);
        g.DrawLine(skLinePen, 304, this.softkeysTopPosition - 1, 304, this.softkeysTopPosition - 1 + 40);
-       
+       g.Dispose();
+       skLinePen.Dispose();
        return true;
    }
 
@@ -192,6 +192,7 @@ namespace PelnoTro.IND780.Softkeys
     public bool AllocateSoftkeys(Form Form, int softkeysTopPosition, string bitmapRootPath)
     {
         this.bitmapRootPath = bitmapRootPath;
+        InitializeSoftkeys();
         // 0 is treated as "not given" and selects the default top of 170.
         if (softkeysTopPosition == 0)
             this.softkeysTopPosition = DEFAULT_SOFTKEYS_TOP_POSITION;
@@ -362,6 +363,8 @@ namespace PelnoTro.IND780.Softkeys
         // old picture left in place.
         try
         {
+            // The picture replaced is disposed once the new one is in place.
+            Image old = ((softkey[])softkeysArray[level])[position].pbx.Image;
             //Check, whether the key is enabled
             if (((softkey[])softkeysArray[level])[position].enabled)
             {
@@ -369,6 +372,7 @@ namespace PelnoTro.IND780.Softkeys
             }
             else
                 ((softkey[])softkeysArray[level])[position].pbx.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+            old.Dispose();
         }
         catch (System.Exception)
         {
@@ -400,6 +404,8 @@ namespace PelnoTro.IND780.Softkeys
             // Trap for "PathNotFound" in case the bitmaps have not been properly copied to the root
             try
             {
+                // The picture replaced is disposed once the new one is in place.
+                Image old = ((softkey[])softkeysArray[level])[i].pbx.Image;
                 //Check, whether the key is enabled
                 if (((softkey[])softkeysArray[level])[i].enabled)
                 {
@@ -407,6 +413,7 @@ namespace PelnoTro.IND780.Softkeys
                 }
                 else
                    ((softkey[])softkeysArray[level])[i].pbx.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+                old.Dispose();
             }
             catch (System.Exception)
             {
@@ -470,8 +477,10 @@ namespace PelnoTro.IND780.Softkeys
 
             DisplaySoftKeys(currentLevelDisplayed);
 
-            // Update the softkey display level bitmap
+            // Update the softkey display level bitmap, and dispose the one it replaces
+            Image oldMore = pbx_More.Image;
             pbx_More.Image = (Image)(new Bitmap(bitmapRootPath + fileArray[currentLevelDisplayed]));
+            oldMore.Dispose();
 
             if (displaySoftkeyLevelNumber == true)
                 pbx_More.Visible = true;
@@ -500,7 +509,9 @@ namespace PelnoTro.IND780.Softkeys
     public bool SoftkeyDispatcher(int keycode)
     {
         // The cases are the Windows Forms Keys values F1 (112) to F5 (116), mapped to positions
-        // 0..4 on the level now shown.
+        // 0..4 on the level now shown. A disabled key is not dispatched and gives false.
+        if (keycode >= 112 && keycode <= 116 && !((softkey[])softkeysArray[currentLevelDisplayed])[keycode - 112].enabled)
+            return false;
         switch (keycode)
         {
             // Function Key F1 = Softkey 1, F2 = SK2, etc. up to F5 = SK5
@@ -696,6 +707,9 @@ namespace PelnoTro.IND780.Softkeys
         }
         // Reaching the end of the array means no match, and the key is not handled.
         if (i ==applScaleKeycodeArray.Length)
+            return false;
+        // A disabled key is not handled either.
+        if (!applScaleKeys[i].enabled)
             return false;
 
         // Using the key number found above, dynamically execute the registered method.
