@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Classify_Application;
+using PelnoTro.IND780.SharedDataClient;
 using PelnoTro.IND780.Softkeys;
 using Xunit;
 
@@ -335,6 +336,12 @@ public class WeighingTests
             Assert.Equal("Zero", status.Text);
 
             Assert.Equal("Print scale 2: 0 kg", Harness.Output(() => Harness.Key(form, entry, Keys.F9)));
+            Assert.Equal("Print", status.Text);
+
+            // Without a connection the zero fails: the error shows and the status keeps the last success.
+            typeof(Form3).GetField("SD_client", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new SDclient());
+            Harness.Key(form, entry, Keys.F7);
+            Assert.True(Harness.Get<Panel>(form, "panel_error").Visible);
             Assert.Equal("Print", status.Text);
         }
     }

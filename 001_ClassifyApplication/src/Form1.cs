@@ -155,7 +155,10 @@ namespace Classify_Application
 			// Tag holds the 1-based class number as a boxed int, so Tag 1 selects pbArray[0]; a
 			// Tag of any other type makes this cast throw.
 			PictureBox pb = pbArray[(int)((ComboBox)sender).Tag - 1];
+			// The swatch replaced is disposed once the new one is in place.
+			Image old = pb.Image;
 			pb.Image = new Bitmap("Storage Card\\Terminal\\SKBMP\\COLOR\\" + comboboxImage);
+			if (old != null) old.Dispose();
 		}
 		#endregion
 

@@ -184,10 +184,12 @@ namespace Classify_Application
             {
                 DisplayError(sdError);
             }
-
-            label_status.Text = ClassifyMain.GetString(516);
-            timer1.Interval = 1000;
-            timer1.Enabled = true;
+            else
+            {
+                label_status.Text = ClassifyMain.GetString(516);
+                timer1.Interval = 1000;
+                timer1.Enabled = true;
+            }
             return;
         }
         private void myApplicationMethodForTareScale()
