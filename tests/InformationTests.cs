@@ -119,9 +119,15 @@ public class InformationTests
             Assert.Equal("--------", Harness.Get<Label>(metrology, "label_last_calibration_2").Text);
             Assert.Equal("77", Harness.Get<Label>(metrology, "label_ident_code_3").Text);
             Assert.Equal("14-Mar-2025 10.30.00 AM", Harness.Get<Label>(metrology, "label_last_calibration_3").Text);
-            Assert.Equal(25, Harness.Get<VScrollBar>(metrology, "vScrollBar1").Maximum);
+            VScrollBar scroll = Harness.Get<VScrollBar>(metrology, "vScrollBar1");
+            Assert.Equal(25, scroll.Maximum);
             Message down = Message.Create(metrology.Handle, 0x100, (IntPtr)Keys.Down, IntPtr.Zero);
             Assert.Equal(PreProcessControlState.MessageNeeded, metrology.PreProcessControlMessage(ref down));
+            // Down steps 10 at a time and then reaches Maximum, the whole third row.
+            metrology.Show();
+            for (int i = 0; i < 3; i++)
+                Harness.Key(metrology, metrology, Keys.Down);
+            Assert.Equal(25, scroll.Value);
 
             InfoClass.SD_client.SetSharedData("xd0139", "1");
             Harness.Call(metrology, "LoadMetrologyData");
@@ -148,6 +154,7 @@ public class InformationTests
                 InfoClass.SD_client.SetSharedData("xs0111", code.ToString());
                 Assert.Equal(times[code - 1], metrology.GetFormattedTime(time));
             }
+            Assert.Equal("12:05:09 PM", metrology.GetFormattedTime(time.AddHours(-1)));
         }
     }
 }

@@ -115,8 +115,8 @@ namespace PelnoTro.IND780.Information
 		}
 
 		/// <summary>
-		/// Up moves 10 and stops at 0. Down only moves while the result stays below Maximum. With
-		/// Maximum 25 the steps are 0, 10, 20, and then no further.
+		/// Up moves 10 and stops at 0. Down moves 10 and stops at Maximum. With Maximum 25 the steps
+		/// are 0, 10, 20, 25.
 		/// </summary>
 		private void Common_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
@@ -142,6 +142,8 @@ namespace PelnoTro.IND780.Information
 					direction = vScrollBar1.Value + 10;
 					if (direction < vScrollBar1.Maximum)
 						vScrollBar1.Value = direction;
+					else
+						vScrollBar1.Value = vScrollBar1.Maximum;
 				}
 			}
 		}
@@ -416,8 +418,8 @@ namespace PelnoTro.IND780.Information
 
 			if( timeFormat == 2 || timeFormat == 4 )
 			{
-				// Noon and midnight both show as "00".
-				timeString = (dt.Hour % 12).ToString().PadLeft(2,'0');
+				// Noon and midnight show as "12".
+				timeString = (dt.Hour % 12 == 0 ? 12 : dt.Hour % 12).ToString().PadLeft(2,'0');
 			}
 			else
 			{
