@@ -61,6 +61,8 @@ public class SoftkeysTests
         {
             Softkeys softkeys = Allocated(form);
             softkeys.NumberOfLevels = 2;
+            // With more than one level the More key keeps its default advance.bmp; redrawing it
+            // succeeds only when that path is in the folder given to AllocateSoftkeys.
             softkeys.LoadSoftkeys(1, 4, true, Path + "ok.bmp", null);
             Assert.True(softkeys.EnableSoftKey(1, 4, true));
         }
