@@ -104,8 +104,7 @@ namespace Classify_Application
 			// connection marker stays red. Softkeys and serial status are set either way.
 			if(SD_client.GetSharedDataConnectionStatus) //check for a scale connection
 			{
-                string temp = "";
-                temp = SD_client.ReadSharedData("xt0101").TrimEnd();   // get the selected scale
+                string selectedScale = SD_client.ReadSharedData("xt0101").TrimEnd();
 
 				label_connected.BackColor = Color.Lime;
 
@@ -114,7 +113,7 @@ namespace Classify_Application
                 LoadThresholdColorsAndWeights();
 
                 // Name of the selected scale's label field; "1" gives "cs0103".
-                label_scale.Text = SD_client.ReadSharedData("cs0" + temp + "03");
+                label_scale.Text = SD_client.ReadSharedData("cs0" + selectedScale + "03");
 
                 // This group number must match the one timer2_Tick reads, because group 1 is used
                 // by the weight callback group.
@@ -206,7 +205,7 @@ namespace Classify_Application
                 }
                 else
                 {
-                    label_status.Text = ClassifyMain.GetString(359);;
+                    label_status.Text = ClassifyMain.GetString(359);
                     timer1.Interval = 1000;
                     timer1.Enabled = true;
                 }
@@ -220,7 +219,7 @@ namespace Classify_Application
                 }
                 else
                 {
-                    label_status.Text = ClassifyMain.GetString(360);;
+                    label_status.Text = ClassifyMain.GetString(360);
                     timer1.Interval = 1000;
                     timer1.Enabled = true;
                 }
@@ -259,10 +258,10 @@ namespace Classify_Application
             else
             {
                 // need to read the newly selected scale
-                string tempStr = SD_client.ReadSharedData("xt0101");
+                string selectedScale = SD_client.ReadSharedData("xt0101");
 
                 textBox_tare.Text = "";
-                label_scale.Text = SD_client.ReadSharedData("cs0" + tempStr + "03");
+                label_scale.Text = SD_client.ReadSharedData("cs0" + selectedScale + "03");
 
                 // set the status label
                 label_status.Text = "Scale Select";
@@ -272,11 +271,11 @@ namespace Classify_Application
         }
         private void ClearKey()
         {
-            string tempStr = SD_client.ReadSharedData("xt0101");
+            string selectedScale = SD_client.ReadSharedData("xt0101");
             // Status field for the selected scale; scale 1 gives "wx0135", the field
             // GrossNetUpdate shows as Net when it is 1. Clear is only sent in that state, and a
             // non-numeric value throws.
-            int clearStatus = int.Parse(SD_client.ReadSharedData("wx0" + tempStr + "35"));
+            int clearStatus = int.Parse(SD_client.ReadSharedData("wx0" + selectedScale + "35"));
             string sdError = "";
 
             if (clearStatus == 1)
@@ -336,10 +335,10 @@ namespace Classify_Application
         private void ClassifyReport()
         {           
             // create the report string
-            string time = SD_client.ReadSharedData("xd0103");
-            string date = SD_client.ReadSharedData("xd0104");
+            string date = SD_client.ReadSharedData("xd0103");
+            string time = SD_client.ReadSharedData("xd0104");
             string headerString = "Description\tWeight\t\tDate\t\tTime\r\n";
-            string dataString = label_Class.Text + "\t\t" + label_weight.Text + " " + label_units.Text + "\t" + time + "\t" + date + "\r\n"; 
+            string dataString = label_Class.Text + "\t\t" + label_weight.Text + " " + label_units.Text + "\t" + date + "\t" + time + "\r\n"; 
             SerialPort serialPortWrite = null; // COM port foor sending report
 
             // determine if anything is attached
@@ -555,8 +554,7 @@ namespace Classify_Application
         {
             String[] SDsplit = SD_client.ReadSharedDataList(thresholdColorsSDlist).Split('~');
 
-            String sdTemp = SD_client.ReadSharedDataList(thresholdWeightsSDlist);
-            String[] weightSplit = sdTemp.Split('~');
+            String[] weightSplit = SD_client.ReadSharedDataList(thresholdWeightsSDlist).Split('~');
 
             // A missing or unparseable field falls back to offset 0 (White) and weight 0. A 0
             // threshold matches only negative weights, so that class is skipped for any reading of
