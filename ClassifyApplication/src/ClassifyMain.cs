@@ -292,8 +292,7 @@ namespace Classify_Application
 			//Get pointer to string
 			IntPtr ptr = GetTextString( Number, language);
 			//Convert pointer for managed use
-			string returnValue =  Marshal.PtrToStringUni(ptr);
-			return returnValue;
+			return Marshal.PtrToStringUni(ptr);
 		}
 
 	}

@@ -161,8 +161,7 @@ namespace Classify_Application
                 // All thirteen fields are written, including empty strings for blank boxes.
                 for (int i = 0; i < tbxArray.Length; i++)
                 {
-                    string textBoxText = tbxArray[i].Text;
-                    SD_client.SetSharedData(sdArray[i], textBoxText.ToString());
+                    SD_client.SetSharedData(sdArray[i], tbxArray[i].Text);
                 }
                 this.ClassifyThresholdsExit();
             }

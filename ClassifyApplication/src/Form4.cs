@@ -388,7 +388,7 @@ public class Form4 : System.Windows.Forms.Form
         {
             for (int i = 0; i < cbArray.Length; i++)
             {
-                if ((System.Windows.Forms.ComboBox)sender == cbArray[i])
+                if (sender == cbArray[i])
                 {
                     if (i == 0)                     // this is the com_port combo box
                         ClassifyMain.SD_client.SetSharedData(sdArray[i], ((System.Windows.Forms.ComboBox)sender).Text);

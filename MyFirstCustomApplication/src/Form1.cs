@@ -78,7 +78,7 @@ namespace MyFirstCustomApplication
 		{
 			// The value passed in is the weight itself; the unit is read separately from wt0103
 			// and appended after a space, e.g. "12.34" and "kg" give "12.34 kg".
-			lbl_weight_data.Text = sdValue + " " + sdClient.ReadSharedData("wt0103"); ;	
+			lbl_weight_data.Text = sdValue + " " + sdClient.ReadSharedData("wt0103");	
 		}
 		//-----------------------------------------------------------------------------------------
 		//	SoftkeysInitialize Method

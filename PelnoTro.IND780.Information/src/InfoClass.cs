@@ -33,8 +33,7 @@ namespace PelnoTro.IND780.Information
         {
             IntPtr strPtr= GetTextString(Number, language);
             // A zero pointer gives null.
-            string   strTest   =   Marshal.PtrToStringUni(strPtr);  
-            return strTest;
+            return Marshal.PtrToStringUni(strPtr);
         }
     }
 }
