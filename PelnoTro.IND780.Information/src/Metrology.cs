@@ -38,7 +38,7 @@ namespace PelnoTro.IND780.Information
 		private PelnoTro.IND780.Softkeys.Softkeys mySoftkeys;
 		private PelnoTro.IND780.SharedDataClient.SDclient SD_client = InfoClass.SD_client;// init shared data client
 
-		private const int frmWidth = 175;
+		private const int softkeysTopPosition = 175;
 		private const string PATH = @"Storage Card\Terminal\SKBMP\COLOR\";
 
 		#endregion
@@ -78,7 +78,7 @@ namespace PelnoTro.IND780.Information
 		private void SoftkeysInitialization()
 		{
 			mySoftkeys = new PelnoTro.IND780.Softkeys.Softkeys();
-			mySoftkeys.AllocateSoftkeys(this, frmWidth, PATH);
+			mySoftkeys.AllocateSoftkeys(this, softkeysTopPosition, PATH);
 		}
 
 		private void RegisterSoftkeys()
@@ -122,16 +122,16 @@ namespace PelnoTro.IND780.Information
 		{
 			if (vScrollBar1.Visible)
 			{
-				int direction = 0;
+				int newValue = 0;
 
 				if (e.KeyCode == Keys.Up)
 				{
-					direction = vScrollBar1.Value - 10;
-					if (direction > 0)
+					newValue = vScrollBar1.Value - 10;
+					if (newValue > 0)
 					{
-						vScrollBar1.Value = direction;
+						vScrollBar1.Value = newValue;
 					}
-					else //(direction <= 0)
+					else //(newValue <= 0)
 					{
 						vScrollBar1.Value = 0;
 					}
@@ -139,9 +139,9 @@ namespace PelnoTro.IND780.Information
 				
 				if (e.KeyCode == Keys.Down)
 				{
-					direction = vScrollBar1.Value + 10;
-					if (direction < vScrollBar1.Maximum)
-						vScrollBar1.Value = direction;
+					newValue = vScrollBar1.Value + 10;
+					if (newValue < vScrollBar1.Maximum)
+						vScrollBar1.Value = newValue;
 					else
 						vScrollBar1.Value = vScrollBar1.Maximum;
 				}
@@ -222,7 +222,7 @@ namespace PelnoTro.IND780.Information
 			for (scaleNum = 1; scaleNum < 5; scaleNum++)
 			{	
 				// get shared data for scale
-				technology = InfoClass.SD_client.ReadSharedData("cs0" + scaleNum + "01").TrimEnd(new char[]{});
+				technology = InfoClass.SD_client.ReadSharedData("cs0" + scaleNum + "01").TrimEnd();
 				// The keys embed the scale number. For scale 2 they are "cs0201", "wt0240" and
 				// "ce0237".
 				idCode = InfoClass.SD_client.ReadSharedData("wt0" + scaleNum + "40");
@@ -367,10 +367,8 @@ namespace PelnoTro.IND780.Information
 			switch(dateFormat)
 			{
 				case 2: case 4: case 6://2-> Mmm yyyy dd   4-> dd yyyy Mmm	6 -> yyyy, dd, Mmm
-				// The month name strings are numbered 883 to 894, one for each month from 1 to 12.
-				int tempFormat = 882 + dt.Month;
-					month = tempFormat.ToString();
-					month = InfoClass.GetString(Convert.ToInt32(month)).Trim().Substring(0, 3);
+					// The month name strings are numbered 883 to 894, one for each month from 1 to 12.
+					month = InfoClass.GetString(882 + dt.Month).Trim().Substring(0, 3);
 					break;
 				default:
 					month = dt.Month.ToString().PadLeft(2,'0');
