@@ -54,10 +54,6 @@ namespace PelnoTro.IND780.Softkeys
 
 	// Constants
 	const int MAX_LEVELS = 5;			// Max number of levels
-	/// <summary>
-	/// Also used as the level count for softkeysArray, which has five slots, one for each of the
-	/// MAX_LEVELS levels.
-	/// </summary>
 	const int KEYS_PER_ROW = 5;			// The # of softkeys per row
     const int MAX_APPL_SCALE_KEYS = 8;  // The # of appl- and scale- keys
     /// <summary>
@@ -96,7 +92,7 @@ namespace PelnoTro.IND780.Softkeys
 
 	// This will hold the softkeys base addresses, 
     // i.e. skLevels[0] = address of skLevel_1, ...
-	private object[] softkeysArray = new object[KEYS_PER_ROW];
+	private object[] softkeysArray = new object[MAX_LEVELS];
 
 	// Constructor
 	// When a new softkey object is created, the memory for the various levels are
@@ -215,31 +211,31 @@ namespace PelnoTro.IND780.Softkeys
         pbx_SK1.Size = new System.Drawing.Size(60, 44);
         // Here the file name is appended straight to bitmapRootPath, so the caller's path must end
         // with its own separator.
-        pbx_SK1.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+        pbx_SK1.Image = new Bitmap(bitmapRootPath + "blank.bmp");
 
         pbx_SK2.BackColor = System.Drawing.SystemColors.Window;
         pbx_SK2.Location = new System.Drawing.Point(61, this.softkeysTopPosition);
         pbx_SK2.Name = "pbx_SK2";
         pbx_SK2.Size = new System.Drawing.Size(60, 44);
-        pbx_SK2.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+        pbx_SK2.Image = new Bitmap(bitmapRootPath + "blank.bmp");
 
         pbx_SK3.BackColor = System.Drawing.SystemColors.Window;
         pbx_SK3.Location = new System.Drawing.Point(122, this.softkeysTopPosition);
         pbx_SK3.Name = "pbx_SK3";
         pbx_SK3.Size = new System.Drawing.Size(60, 44);
-        pbx_SK3.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+        pbx_SK3.Image = new Bitmap(bitmapRootPath + "blank.bmp");
 
         pbx_SK4.BackColor = System.Drawing.SystemColors.Window;
         pbx_SK4.Location = new System.Drawing.Point(183, this.softkeysTopPosition);
         pbx_SK4.Name = "pbx_SK4";
         pbx_SK4.Size = new System.Drawing.Size(60, 44);
-        pbx_SK4.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+        pbx_SK4.Image = new Bitmap(bitmapRootPath + "blank.bmp");
 
         pbx_SK5.BackColor = System.Drawing.SystemColors.Window;
         pbx_SK5.Location = new System.Drawing.Point(244, this.softkeysTopPosition);
         pbx_SK5.Name = "pbx_SK5";
         pbx_SK5.Size = new System.Drawing.Size(60, 44);
-        pbx_SK5.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+        pbx_SK5.Image = new Bitmap(bitmapRootPath + "blank.bmp");
 
         pbx_More.BackColor = System.Drawing.SystemColors.Window;
         pbx_More.Location = new System.Drawing.Point(305, this.softkeysTopPosition);
@@ -247,7 +243,7 @@ namespace PelnoTro.IND780.Softkeys
         pbx_More.Size = new System.Drawing.Size(15, 44);
         // The narrow sixth box shows the level number; One.bmp matches level 0, the level shown at
         // start.
-        pbx_More.Image = (Image)(new Bitmap(bitmapRootPath + "One.bmp"));
+        pbx_More.Image = new Bitmap(bitmapRootPath + "One.bmp");
 
 
         Form.Controls.Add(pbx_SK1);
@@ -368,10 +364,10 @@ namespace PelnoTro.IND780.Softkeys
             //Check, whether the key is enabled
             if (((softkey[])softkeysArray[level])[position].enabled)
             {
-                ((softkey[])softkeysArray[level])[position].pbx.Image = (Image)(new Bitmap(((softkey[])softkeysArray[level])[position].graphicPath));
+                ((softkey[])softkeysArray[level])[position].pbx.Image = new Bitmap(((softkey[])softkeysArray[level])[position].graphicPath);
             }
             else
-                ((softkey[])softkeysArray[level])[position].pbx.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+                ((softkey[])softkeysArray[level])[position].pbx.Image = new Bitmap(bitmapRootPath + "blank.bmp");
             old.Dispose();
         }
         catch (System.Exception)
@@ -409,10 +405,10 @@ namespace PelnoTro.IND780.Softkeys
                 //Check, whether the key is enabled
                 if (((softkey[])softkeysArray[level])[i].enabled)
                 {
-                    ((softkey[])softkeysArray[level])[i].pbx.Image = (Image)(new Bitmap(((softkey[])softkeysArray[level])[i].graphicPath));
+                    ((softkey[])softkeysArray[level])[i].pbx.Image = new Bitmap(((softkey[])softkeysArray[level])[i].graphicPath);
                 }
                 else
-                   ((softkey[])softkeysArray[level])[i].pbx.Image = (Image)(new Bitmap(bitmapRootPath + "blank.bmp"));
+                   ((softkey[])softkeysArray[level])[i].pbx.Image = new Bitmap(bitmapRootPath + "blank.bmp");
                 old.Dispose();
             }
             catch (System.Exception)
@@ -479,7 +475,7 @@ namespace PelnoTro.IND780.Softkeys
 
             // Update the softkey display level bitmap, and dispose the one it replaces
             Image oldMore = pbx_More.Image;
-            pbx_More.Image = (Image)(new Bitmap(bitmapRootPath + fileArray[currentLevelDisplayed]));
+            pbx_More.Image = new Bitmap(bitmapRootPath + fileArray[currentLevelDisplayed]);
             oldMore.Dispose();
 
             if (displaySoftkeyLevelNumber == true)
@@ -508,14 +504,14 @@ namespace PelnoTro.IND780.Softkeys
     //---------------------------------------------------------------------------
     public bool SoftkeyDispatcher(int keycode)
     {
-        // The cases are the Windows Forms Keys values F1 (112) to F5 (116), mapped to positions
-        // 0..4 on the level now shown. A disabled key is not dispatched and gives false.
-        if (keycode >= 112 && keycode <= 116 && !((softkey[])softkeysArray[currentLevelDisplayed])[keycode - 112].enabled)
+        // The cases are the keys F1 to F5, mapped to positions 0..4 on the level now shown. A
+        // disabled key is not dispatched and gives false.
+        if (keycode >= (int)Keys.F1 && keycode <= (int)Keys.F5 && !((softkey[])softkeysArray[currentLevelDisplayed])[keycode - (int)Keys.F1].enabled)
             return false;
         switch (keycode)
         {
             // Function Key F1 = Softkey 1, F2 = SK2, etc. up to F5 = SK5
-            case 112:       // Softkey0
+            case (int)Keys.F1:       // Softkey0
                 // A key with no handler has a null delegate, so the call throws and is reported as
                 // false, the same result as a handler that throws.
                 try
@@ -527,7 +523,7 @@ namespace PelnoTro.IND780.Softkeys
                     return false;
                 }
                 break;
-            case 113:       // Softkey1
+            case (int)Keys.F2:       // Softkey1
                 try
                 {
                     ((softkey[])softkeysArray[currentLevelDisplayed])[1].mySoftkeyMethod();
@@ -537,7 +533,7 @@ namespace PelnoTro.IND780.Softkeys
                     return false;
                 }
                 break;
-            case 114:       // Softkey2
+            case (int)Keys.F3:       // Softkey2
                 try
                 {
                     ((softkey[])softkeysArray[currentLevelDisplayed])[2].mySoftkeyMethod();
@@ -547,7 +543,7 @@ namespace PelnoTro.IND780.Softkeys
                     return false;
                 }
                 break;
-            case 115:       // Softkey3
+            case (int)Keys.F4:       // Softkey3
                 try
                 {
                     ((softkey[])softkeysArray[currentLevelDisplayed])[3].mySoftkeyMethod();
@@ -557,7 +553,7 @@ namespace PelnoTro.IND780.Softkeys
                     return false;
                 }
                 break;
-            case 116:       // Softkey4
+            case (int)Keys.F5:       // Softkey4
                 try
                 {
                     ((softkey[])softkeysArray[currentLevelDisplayed])[4].mySoftkeyMethod();
@@ -696,7 +692,7 @@ namespace PelnoTro.IND780.Softkeys
         // The index of a code in this array selects the applScaleKeys slot. Reordering the array
         // changes which registered handler each key runs, so it must stay in step with the
         // positions callers pass to LoadApplicationAndScaleKeys.
-        int[] applScaleKeycodeArray = new int[] {121, 122, 123, 93, 117, 118, 119, 120};
+        int[] applScaleKeycodeArray = new int[] {(int)Keys.F10, (int)Keys.F11, (int)Keys.F12, (int)Keys.Apps, (int)Keys.F6, (int)Keys.F7, (int)Keys.F8, (int)Keys.F9};
         int i = 0;
 
         // Check if the keycode represents an Application or Scale key.  If not, return False.
