@@ -498,7 +498,7 @@ namespace Classify_Application
         {
             String inputScale;
             inputScale = (SD_client.ReadSharedData("xt0101")).TrimEnd(); //active input scale
-            int grossNetStatus = int.Parse(SD_client.ReadSharedData("xs0115"));
+            int language = int.Parse(SD_client.ReadSharedData("xs0115"));
 
             if (inputScale != sdName.Substring(3, 1))
                 return; //not the active scale
