@@ -30,7 +30,10 @@ public class SoftkeysTests
             }
             softkeys.LoadSoftkeys(1, 2, true, Path + "ok.bmp", () => called.Add("F3 on 1"));
             softkeys.NumberOfLevels = 3;
+            PictureBox first = Harness.Get<PictureBox>(softkeys, "pbx_SK1");
+            System.Drawing.Image allocated = first.Image;
             Assert.True(softkeys.DisplaySoftKeys(0));
+            Assert.NotSame(allocated, first.Image);
 
             Assert.True(softkeys.SoftkeyDispatcher((int)Keys.F1));
             Assert.False(softkeys.SoftkeyDispatcher((int)Keys.F3));
