@@ -397,23 +397,9 @@ namespace PelnoTro.IND780.Softkeys
         // the method still returns true.
         for (int i = 0; i < KEYS_PER_ROW; i++)
         {
-            // Trap for "PathNotFound" in case the bitmaps have not been properly copied to the root
-            try
-            {
-                // The picture replaced is disposed once the new one is in place.
-                Image old = ((softkey[])softkeysArray[level])[i].pbx.Image;
-                //Check, whether the key is enabled
-                if (((softkey[])softkeysArray[level])[i].enabled)
-                {
-                    ((softkey[])softkeysArray[level])[i].pbx.Image = new Bitmap(((softkey[])softkeysArray[level])[i].graphicPath);
-                }
-                else
-                   ((softkey[])softkeysArray[level])[i].pbx.Image = new Bitmap(bitmapRootPath + "blank.bmp");
-                old.Dispose();
-            }
-            catch (System.Exception)
-            {
-            }
+            // DisplaySoftKey traps "PathNotFound" in case the bitmaps have not been properly copied
+            // to the root; its false result is ignored here.
+            DisplaySoftKey(level, i);
         }
 
         return true;
